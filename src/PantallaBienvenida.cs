@@ -476,8 +476,8 @@ namespace Generador_Codigo_HD_DVD
             {
                 // Example: for "C:\img\fondo.jpg", pos = 6 + 1 = 7 and posExten = 12. The length
                 // is 16 - 7 - (16 - 12) = 5, giving "fondo". A path without a dot makes the length
-                // negative, which throws and returns "ERROR!!!".
-                int pos = ruta.LastIndexOf(@"\");	// Buscamos la última barra invertida de la ruta.
+                // negative, which throws and returns "ERROR!!!". Both "\" and "/" separate folders.
+                int pos = ruta.LastIndexOfAny(new char[] { '\\', '/' });	// Buscamos la última barra de la ruta.
                 pos++;								// Para empezar a mirar a partir de la barra
                 int posExten = ruta.LastIndexOf(".");	// Posición donde está el punto de la extensión.
                 nombre = ruta.Substring(pos, ruta.Length - pos - (ruta.Length - posExten)); 
@@ -527,8 +527,8 @@ namespace Generador_Codigo_HD_DVD
             {
                 // The result has no trailing backslash: "C:\img\fondo.jpg" gives "C:\img". This
                 // matches the form of FolderBrowserDialog.SelectedPath used in the comparison in
-                // Buscar_Nueva_Imagen.
-                int pos = ruta.LastIndexOf(@"\");	// Buscamos la última barra invertida de la ruta.
+                // Buscar_Nueva_Imagen. Both "\" and "/" separate folders.
+                int pos = ruta.LastIndexOfAny(new char[] { '\\', '/' });	// Buscamos la última barra de la ruta.
                 directorio = ruta.Substring(0, pos); 
             }
             catch (Exception e)
