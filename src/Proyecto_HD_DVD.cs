@@ -534,8 +534,17 @@ namespace Generador_Codigo_HD_DVD
 			PantallaDatosBoton pDatos = new PantallaDatosBoton(generador.coleccionTitlesAnyadidos, nombres);
 			if (pDatos.ShowDialog() == DialogResult.OK)
 			{
+				// La pantalla de eventos se oculta a sí misma y marca 'revisado': se espera a que lo haga,
+				// con esta ventana desactivada mientras tanto.
 				PantallaEventosBoton pEventos = new PantallaEventosBoton();
-				pEventos.ShowDialog();
+				this.Enabled = false;
+				pEventos.Show();
+				while (!pEventos.revisado)
+				{
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(10);
+				}
+				this.Enabled = true;
 				Crear_Boton(new Boton(pDatos.textBoxNombre.Text, pDatos.textBoxTitle.Text, rectangulo,
 				                      pEventos.checkBoxFoco.Checked, pEventos.checkBoxClick.Checked));
 				pEventos.Dispose();

@@ -27,6 +27,7 @@ namespace Generador_Codigo_HD_DVD.Tests
 		readonly HashSet<Form> atendidos = new HashSet<Form>();
 		readonly Timer timerDialogos = new Timer();
 		int mensajesAlIntentar = -1;
+		Form ultimosDatos;
 
 		public Asistente()
 		{
@@ -55,6 +56,11 @@ namespace Generador_Codigo_HD_DVD.Tests
 			foreach (Form f in abiertos)
 			{
 				PantallaDatosBoton datos = f as PantallaDatosBoton;
+				if (datos != null && datos != ultimosDatos)
+				{
+					ultimosDatos = datos;
+					mensajesAlIntentar = -1;
+				}
 				if (datos != null && !hayMensaje && Mensajes.Count != mensajesAlIntentar)
 				{
 					mensajesAlIntentar = Mensajes.Count;
@@ -191,6 +197,15 @@ namespace Generador_Codigo_HD_DVD.Tests
 			timerCuerpo.Dispose();
 			if (fallo != null) throw new Exception(fallo.Message, fallo);
 			Assert.Equal(cuerpo != null, abierto);
+		}
+
+		/// <summary>Drags the mouse on the main window's image, as when drawing a button.</summary>
+		public static void Dibujar(Proyecto_HD_DVD p, Rectangle r)
+		{
+			PictureBox imagen = (PictureBox)Campo(p, "pictureBoxImagen");
+			Invocar(imagen, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.X, r.Y, 0));
+			Invocar(imagen, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, r.Right, r.Bottom, 0));
+			Invocar(imagen, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, r.Right, r.Bottom, 0));
 		}
 
 		public string Leer(params string[] partes)
