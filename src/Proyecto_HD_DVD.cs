@@ -23,6 +23,7 @@ namespace Generador_Codigo_HD_DVD
 	{
 		private System.ComponentModel.IContainer components = null;
 		private PictureBox pictureBoxImagen;
+		private Timer timerCerrarBienvenida;
 
 		/// <summary>
 		/// Pantalla de carga, que se muestra mientras se abre el proyecto.
@@ -75,6 +76,7 @@ namespace Generador_Codigo_HD_DVD
 		{
 			this.components = new System.ComponentModel.Container();
 			this.pictureBoxImagen = new System.Windows.Forms.PictureBox();
+			this.timerCerrarBienvenida = new System.Windows.Forms.Timer(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxImagen)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -89,6 +91,11 @@ namespace Generador_Codigo_HD_DVD
 			this.pictureBoxImagen.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Evento_Raton_Soltado);
 			this.pictureBoxImagen.Paint += new System.Windows.Forms.PaintEventHandler(this.Evento_Pintar_Seleccion);
 			this.pictureBoxImagen.DoubleClick += new System.EventHandler(this.Evento_Ocultar_Barra_H);
+			// 
+			// timerCerrarBienvenida
+			// 
+			this.timerCerrarBienvenida.Interval = 10;
+			this.timerCerrarBienvenida.Tick += new System.EventHandler(this.Evento_Cerrar_Bienvenida);
 			// 
 			// Proyecto_HD_DVD
 			// 
@@ -283,6 +290,19 @@ namespace Generador_Codigo_HD_DVD
 			}
 			else
 			{
+				timerCerrarBienvenida.Start();
+			}
+		}
+
+		/// <summary>
+		/// Mono no cierra otra ventana mientras ésta siga abierta como modal: la pantalla de
+		/// bienvenida se cierra en cuanto ha terminado el ShowDialog que mostraba esta ventana.
+		/// </summary>
+		private void Evento_Cerrar_Bienvenida(object sender, EventArgs e)
+		{
+			if (!this.Visible)
+			{
+				timerCerrarBienvenida.Stop();
 				pantallaBienvenida.Close();
 			}
 		}

@@ -180,7 +180,9 @@ namespace Generador_Codigo_HD_DVD.Tests
 			}
 			Proyecto_HD_DVD p = (Proyecto_HD_DVD)Campo(Bienvenida, "p");
 			Exception fallo = null;
-			bool abierto = false;
+			bool abierto = false, cerrado = false;
+			FormClosedEventHandler alCerrar = delegate { cerrado = true; };
+			p.FormClosed += alCerrar;
 			Timer timerCuerpo = new Timer();
 			timerCuerpo.Interval = 50;
 			timerCuerpo.Tick += delegate
@@ -190,11 +192,17 @@ namespace Generador_Codigo_HD_DVD.Tests
 				abierto = true;
 				try { if (cuerpo != null) cuerpo(p); }
 				catch (Exception e) { fallo = e; }
-				if (p.Visible) p.Close();
+				if (!cerrado) p.Close();
 			};
 			timerCuerpo.Start();
 			continuar();
+			for (int i = 0; i < 20; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
 			timerCuerpo.Dispose();
+			p.FormClosed -= alCerrar;
 			if (fallo != null) throw new Exception(fallo.Message, fallo);
 			Assert.Equal(cuerpo != null, abierto);
 		}

@@ -37,5 +37,46 @@ namespace Generador_Codigo_HD_DVD.Tests
 				Assert.Empty(a.Mensajes);
 			}
 		}
+	
+		[Fact]
+		public void Nuevo_Proyecto_Rechaza_Nombres_Con_Caracteres_Prohibidos_Y_Campos_Vacios()
+		{
+			using (Asistente a = new Asistente())
+			{
+				string imagen = a.Crear_Imagen("fondo.png", 1280, 720);
+				a.Nuevo_Proyecto("Mal-nombre", imagen, null);
+				Assert.Contains("contiene caracteres prohibidos", a.Mensajes.Last());
+				a.Nuevo_Proyecto("", imagen, null);
+				Assert.Contains("Hay algún campo vacío", a.Mensajes.Last());
+				Assert.Equal(new[] { "origen" }, Directory.GetFileSystemEntries(a.Carpeta).Select(Path.GetFileName));
+			}
+		}
+
+		[Fact]
+		public void Imagen_Debe_Ser_16_9_Y_De_1024x576_Como_Minimo()
+		{
+			using (Asistente a = new Asistente())
+			{
+				Assert.False(Imagen.Comprobar_Relacion_16_9(new System.Drawing.Bitmap(1024, 768)));
+				Assert.Contains("no tiene una relación de 16:9", a.Mensajes.Last());
+				Assert.False(Imagen.Comprobar_Tamanyo_Minimo(new System.Drawing.Bitmap(960, 540)));
+				Assert.Contains("demasiado pequeña", a.Mensajes.Last());
+				Assert.True(Imagen.Comprobar_Relacion_16_9(new System.Drawing.Bitmap(1024, 576)));
+				Assert.True(Imagen.Comprobar_Tamanyo_Minimo(new System.Drawing.Bitmap(1024, 576)));
+				Assert.Equal(2, a.Mensajes.Count);
+			}
+		}
+
+		[Fact]
+		public void La_Imagen_De_Informacion_Muestra_La_Ayuda()
+		{
+			using (Asistente a = new Asistente())
+			{
+				a.Bienvenida = new PantallaBienvenida();
+				a.Bienvenida.Show();
+				Asistente.Invocar(Asistente.Campo(a.Bienvenida, "pictureBoxInfo"), "OnClick", EventArgs.Empty);
+				Assert.StartsWith("Ayuda: cómo usar el generador de código HD DVD: 1. Crea un proyecto nuevo", a.Mensajes.Single());
+			}
+		}
 	}
 }
