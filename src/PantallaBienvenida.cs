@@ -842,7 +842,9 @@ namespace Generador_Codigo_HD_DVD
                     p.esProyectoNuevo = false;
 
                     this.Visible = false;
-                    p.ShowDialog();
+                    // Show, not ShowDialog: under Mono a modal main window blocks the input of
+                    // its toolbar and of the generation options, which are separate forms.
+                    p.Show();
                 }
                 catch (Exception e)
                 {
@@ -930,20 +932,19 @@ namespace Generador_Codigo_HD_DVD
                             p.Serializar_Botones(new Dictionary<int, Boton>(), @directorio + "\\_Objetos_Serializados", NombreProyecto + ".bin");
                             p.Serializar_Titles(new Dictionary<string, string>(), @directorio + "\\_Objetos_Serializados", NombreProyecto + "Titles.bin");
 
-                            // The welcome form is hidden before ShowDialog, so the two forms are
-                            // never shown together. ShowDialog blocks here until the main form
-                            // closes.
+                            // The welcome form is hidden before the main form is shown, so the two
+                            // forms are never shown together. Closing the main form closes this one.
                             this.ShowInTaskbar = false;
                             this.Hide();
                             this.Visible = false;
 
                             // RutaArchivoProyecto, esProyectoNuevo and RutaInicialImagen are set
-                            // before ShowDialog so the main form can read them when it opens.
+                            // before Show so the main form can read them when it opens.
                             p.RutaArchivoProyecto = directorio + "\\" + NombreProyecto + ".proyectohddvd";
                             p.esProyectoNuevo = true;
                             p.RutaInicialImagen = rutaImagen;
 
-                            p.ShowDialog();
+                            p.Show();
 
                         }
                         catch (Exception e)

@@ -23,7 +23,6 @@ namespace Generador_Codigo_HD_DVD
 	{
 		private System.ComponentModel.IContainer components = null;
 		private PictureBox pictureBoxImagen;
-		private Timer timerCerrarBienvenida;
 
 		/// <summary>
 		/// Pantalla de carga, que se muestra mientras se abre el proyecto.
@@ -42,7 +41,7 @@ namespace Generador_Codigo_HD_DVD
 		private string RutaDirectorio, NombreProyecto, RutaImagen, rutaTemp;
 		private Bitmap imagenProyecto;
 		private Dictionary<int, Boton> diccionarioBotones = new Dictionary<int, Boton>();
-		private bool proyectoAbierto, cambiosPendientes, seleccionActiva, dibujando, volverBienvenida;
+		private bool proyectoAbierto, cambiosPendientes, seleccionActiva, dibujando;
 		private Point puntoInicial;
 		private Rectangle rectanguloSeleccion;
 		private const string rutaPlantillaBoton = "Recursos\\SubPlantillas\\Boton.xml";
@@ -50,8 +49,8 @@ namespace Generador_Codigo_HD_DVD
 
 		#region Inicio de la ventana principal.
 		/// <summary>
-		/// La pantalla de bienvenida crea esta ventana una sola vez y la muestra con ShowDialog cada vez
-		/// que se abre un proyecto.
+		/// La pantalla de bienvenida crea esta ventana una sola vez y la muestra cada vez que se abre un
+		/// proyecto.
 		/// </summary>
 		public Proyecto_HD_DVD(PantallaBienvenida bienvenida)
 		{
@@ -76,7 +75,6 @@ namespace Generador_Codigo_HD_DVD
 		{
 			this.components = new System.ComponentModel.Container();
 			this.pictureBoxImagen = new System.Windows.Forms.PictureBox();
-			this.timerCerrarBienvenida = new System.Windows.Forms.Timer(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxImagen)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -91,11 +89,6 @@ namespace Generador_Codigo_HD_DVD
 			this.pictureBoxImagen.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Evento_Raton_Soltado);
 			this.pictureBoxImagen.Paint += new System.Windows.Forms.PaintEventHandler(this.Evento_Pintar_Seleccion);
 			this.pictureBoxImagen.DoubleClick += new System.EventHandler(this.Evento_Ocultar_Barra_H);
-			// 
-			// timerCerrarBienvenida
-			// 
-			this.timerCerrarBienvenida.Interval = 10;
-			this.timerCerrarBienvenida.Tick += new System.EventHandler(this.Evento_Cerrar_Bienvenida);
 			// 
 			// Proyecto_HD_DVD
 			// 
@@ -118,7 +111,7 @@ namespace Generador_Codigo_HD_DVD
 
 		#region Abrir, guardar y cerrar el proyecto.
 		/// <summary>
-		/// Al mostrarse la ventana (ShowDialog desde la pantalla de bienvenida) se abre el proyecto.
+		/// Al mostrarse la ventana (desde la pantalla de bienvenida) se abre el proyecto.
 		/// </summary>
 		private void Evento_Abrir_Proyecto(object sender, EventArgs e)
 		{
@@ -276,35 +269,11 @@ namespace Generador_Codigo_HD_DVD
 		}
 
 		/// <summary>
-		/// Al cerrar la ventana principal se cierra la pantalla de bienvenida y con ella el programa,
-		/// salvo que se vuelva a ella para abrir otro proyecto.
+		/// Al cerrar la ventana principal se cierra la pantalla de bienvenida y con ella el programa.
 		/// </summary>
 		private void Evento_Cerrado(object sender, FormClosedEventArgs e)
 		{
-			if (volverBienvenida)
-			{
-				volverBienvenida = false;
-				pantallaBienvenida.ShowInTaskbar = true;
-				pantallaBienvenida.Cursor = Cursors.Default;
-				pantallaBienvenida.Show();
-			}
-			else
-			{
-				timerCerrarBienvenida.Start();
-			}
-		}
-
-		/// <summary>
-		/// Mono no cierra otra ventana mientras ésta siga abierta como modal: la pantalla de
-		/// bienvenida se cierra en cuanto ha terminado el ShowDialog que mostraba esta ventana.
-		/// </summary>
-		private void Evento_Cerrar_Bienvenida(object sender, EventArgs e)
-		{
-			if (!this.Visible)
-			{
-				timerCerrarBienvenida.Stop();
-				pantallaBienvenida.Close();
-			}
+			pantallaBienvenida.Close();
 		}
 
 		/// <summary>
@@ -312,8 +281,11 @@ namespace Generador_Codigo_HD_DVD
 		/// </summary>
 		public void Abrir_Nuevo_Proyecto()
 		{
-			volverBienvenida = true;
-			this.Close();
+			Salir_Proyecto();
+			this.Hide();
+			pantallaBienvenida.ShowInTaskbar = true;
+			pantallaBienvenida.Cursor = Cursors.Default;
+			pantallaBienvenida.Show();
 		}
 
 		/// <summary>
@@ -665,7 +637,8 @@ namespace Generador_Codigo_HD_DVD
 		}
 
 		/// <summary>
-		/// Muestra el botón sobre la imagen, con borde, en el rectángulo en que se dibujó.
+		/// Muestra el botón sobre la imagen, con borde, en el rectángulo en que se dibujó. Su imagen se
+		/// lee de la copia de trabajo, que al abrir el proyecto es la del último guardado, como los botones.
 		/// </summary>
 		private void Mostrar_PictureBox_Boton(int clave, Boton boton)
 		{
@@ -673,7 +646,7 @@ namespace Generador_Codigo_HD_DVD
 			pictureBoxBoton.BorderStyle = BorderStyle.FixedSingle;
 			pictureBoxBoton.Bounds = boton.Rectangulo;
 			pictureBoxBoton.SizeMode = PictureBoxSizeMode.StretchImage;
-			pictureBoxBoton.Image = Cargar_Bitmap(RutaDirectorio + "\\_Imagenes_PicBoxes\\" + boton.Nombre + ".png");
+			pictureBoxBoton.Image = Cargar_Bitmap(rutaTemp + "\\ADV_OBJ\\images\\" + boton.Nombre + ".png");
 			pictureBoxBoton.Tag = clave;
 			pictureBoxBoton.Click += new System.EventHandler(this.Evento_Click_Boton);
 			pictureBoxImagen.Controls.Add(pictureBoxBoton);

@@ -10,9 +10,8 @@ using Xunit;
 namespace Generador_Codigo_HD_DVD.Tests
 {
 	/// <summary>
-	/// Uses the program as a person would. One WinForms timer answers the modal dialogs (message
-	/// boxes, button name and events) without ever blocking; another runs the test's body once the
-	/// main window has opened its project, then closes it.
+	/// Uses the program as a person would. A WinForms timer answers the modal dialogs (message
+	/// boxes, button name and events) without ever blocking.
 	/// </summary>
 	public class Asistente : IDisposable
 	{
@@ -179,32 +178,13 @@ namespace Generador_Codigo_HD_DVD.Tests
 				Bienvenida.Show();
 			}
 			Proyecto_HD_DVD p = (Proyecto_HD_DVD)Campo(Bienvenida, "p");
-			Exception fallo = null;
-			bool abierto = false, cerrado = false;
-			FormClosedEventHandler alCerrar = delegate { cerrado = true; };
-			p.FormClosed += alCerrar;
-			Timer timerCuerpo = new Timer();
-			timerCuerpo.Interval = 50;
-			timerCuerpo.Tick += delegate
-			{
-				if (!p.Visible || p.pCarga.Visible) return;
-				timerCuerpo.Stop();
-				abierto = true;
-				try { if (cuerpo != null) cuerpo(p); }
-				catch (Exception e) { fallo = e; }
-				if (!cerrado) p.Close();
-			};
-			timerCuerpo.Start();
 			continuar();
-			for (int i = 0; i < 20; i++)
+			Assert.Equal(cuerpo != null, p.Visible);
+			if (cuerpo != null)
 			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(10);
+				cuerpo(p);
+				if (p.Visible) p.Close();
 			}
-			timerCuerpo.Dispose();
-			p.FormClosed -= alCerrar;
-			if (fallo != null) throw new Exception(fallo.Message, fallo);
-			Assert.Equal(cuerpo != null, abierto);
 		}
 
 		/// <summary>Drags the mouse on the main window's image, as when drawing a button.</summary>

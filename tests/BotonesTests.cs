@@ -131,6 +131,14 @@ namespace Generador_Codigo_HD_DVD.Tests
 				a.Proyecto_Existente("Prueba", p =>
 				{
 					Assert.Equal(new[] { otro }, PictureBox_Imagen(p).Controls.Cast<Control>().Select(c => c.Bounds));
+					p.Activar_Seleccionar();
+					Asistente.Invocar(PictureBox_Imagen(p).Controls[0], "OnClick", EventArgs.Empty);
+					a.Respuesta = texto => texto.Contains("¿Deseas guardarlos?") ? DialogResult.No : DialogResult.Yes;
+				});
+				// Leaving without saving the deletion: the saved button comes back.
+				a.Proyecto_Existente("Prueba", p =>
+				{
+					Assert.Equal(new[] { otro }, PictureBox_Imagen(p).Controls.Cast<Control>().Select(c => c.Bounds));
 				});
 			}
 		}
