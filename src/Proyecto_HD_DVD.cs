@@ -185,7 +185,9 @@ namespace Generador_Codigo_HD_DVD
 				Mostrar_PictureBox_Boton(boton.Key, boton.Value);
 			}
 
+			// La barra flota siempre sobre la imagen, que ocupa toda la pantalla.
 			barraHerramientas = new Barra_Herramientas(this);
+			barraHerramientas.TopMost = true;
 			barraHerramientas.Show();
 			pCarga.Visible = false;
 			this.Cursor = Cursors.Default;
