@@ -135,10 +135,11 @@ namespace Generador_Codigo_HD_DVD.Tests
 			string ruta = Ruta("origen", nombre);
 			using (Bitmap imagen = new Bitmap(ancho, alto))
 			{
-				for (int x = 0; x < ancho; x += 8)
-					for (int y = 0; y < alto; y += 8)
-						using (Graphics g = Graphics.FromImage(imagen))
-							g.FillRectangle(new SolidBrush(Color.FromArgb(x * 255 / ancho, y * 255 / alto, 128)), x, y, 8, 8);
+				using (Graphics g = Graphics.FromImage(imagen))
+					for (int x = 0; x < ancho; x += 8)
+						for (int y = 0; y < alto; y += 8)
+							using (SolidBrush color = new SolidBrush(Color.FromArgb(x * 255 / ancho, y * 255 / alto, 128)))
+								g.FillRectangle(color, x, y, 8, 8);
 				imagen.Save(ruta, ImageFormat.Png);
 			}
 			return ruta;
