@@ -46,6 +46,8 @@ namespace Generador_Codigo_HD_DVD
 		private Rectangle rectanguloSeleccion;
 		private const string rutaPlantillaBoton = "Recursos\\SubPlantillas\\Boton.xml";
 		private const string rutaImagenesDisco = "file:///dvddisc/ADV_OBJ/images/";
+		// Carpetas del código, iguales en Codigo_Generado y en la copia de trabajo _$Temp.
+		private static readonly string[] carpetasCodigo = { "\\ADV_OBJ", "\\ADV_OBJ\\images", "\\HVDVD_TS" };
 
 		#region Inicio de la ventana principal.
 		/// <summary>
@@ -162,7 +164,7 @@ namespace Generador_Codigo_HD_DVD
 			}
 			else
 			{
-				foreach (string carpeta in new string[] { "\\ADV_OBJ", "\\ADV_OBJ\\images", "\\HVDVD_TS" })
+				foreach (string carpeta in carpetasCodigo)
 				{
 					PantallaBienvenida.Copiar_Contenido_Carpeta(RutaDirectorio + "\\Codigo_Generado" + carpeta, rutaTemp + carpeta);
 				}
@@ -210,7 +212,7 @@ namespace Generador_Codigo_HD_DVD
 			bool todoBien = Serializar_Botones(diccionarioBotones, carpetaSerializados, NombreProyecto + ".bin");
 			todoBien &= Serializar_Titles(generador.diccionarioTitlesAnyadidos, carpetaSerializados, NombreProyecto + "Titles.bin");
 
-			foreach (string carpeta in new string[] { "\\ADV_OBJ", "\\ADV_OBJ\\images", "\\HVDVD_TS" })
+			foreach (string carpeta in carpetasCodigo)
 			{
 				todoBien &= PantallaBienvenida.Borrar_Contenido_Carpeta(RutaDirectorio + "\\Codigo_Generado" + carpeta);
 				todoBien &= PantallaBienvenida.Copiar_Contenido_Carpeta(rutaTemp + carpeta, RutaDirectorio + "\\Codigo_Generado" + carpeta);
