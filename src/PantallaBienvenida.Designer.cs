@@ -272,7 +272,7 @@ namespace Generador_Codigo_HD_DVD
 			// PantallaBienvenida
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.FromArgb(191, 219, 255);
 			this.ClientSize = new System.Drawing.Size(591, 623);
 			this.Controls.Add(this.labelDirectorio);

@@ -830,7 +830,6 @@ namespace Generador_Codigo_HD_DVD
                 	p.pCarga.Show();
 					
                     // Ocultamos el formulario de Bienvenida.
-                    this.ShowInTaskbar = false;
                     this.Hide();
                     
                     // Activamos el puntero de espera.
@@ -934,7 +933,6 @@ namespace Generador_Codigo_HD_DVD
 
                             // The welcome form is hidden before the main form is shown, so the two
                             // forms are never shown together. Closing the main form closes this one.
-                            this.ShowInTaskbar = false;
                             this.Hide();
                             this.Visible = false;
 

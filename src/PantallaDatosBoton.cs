@@ -120,7 +120,7 @@ namespace Generador_Codigo_HD_DVD
 			// 
 			this.AcceptButton = this.botonAceptar;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(191)))), ((int)(((byte)(219)))), ((int)(((byte)(255)))));
 			this.CancelButton = this.botonCancelar;
 			this.ClientSize = new System.Drawing.Size(322, 115);

@@ -287,7 +287,6 @@ namespace Generador_Codigo_HD_DVD
 		{
 			Salir_Proyecto();
 			this.Hide();
-			pantallaBienvenida.ShowInTaskbar = true;
 			pantallaBienvenida.Cursor = Cursors.Default;
 			pantallaBienvenida.Show();
 		}
