@@ -299,6 +299,7 @@ namespace Generador_Codigo_HD_DVD
 			this.toolTip1.SetToolTip(this.botonVerTitles, "VER TITLES CREADOS(Ctrl + T)--->Click para ver Titles creados actualmente.");
 			this.botonVerTitles.UseVisualStyleBackColor = true;
 			this.botonVerTitles.Click += new System.EventHandler(this.Mostrar_Titles);
+			this.botonVerTitles.MouseHover += new System.EventHandler(this.Mostrar_Flecha);
 			// 
 			// botonCargarXMLs
 			// 
@@ -311,6 +312,7 @@ namespace Generador_Codigo_HD_DVD
 			this.toolTip1.SetToolTip(this.botonCargarXMLs, resources.GetString("botonCargarXMLs.ToolTip"));
 			this.botonCargarXMLs.UseVisualStyleBackColor = true;
 			this.botonCargarXMLs.Click += new System.EventHandler(this.Evento_Mostrar_XMLs);
+			this.botonCargarXMLs.MouseHover += new System.EventHandler(this.Mostrar_Flecha);
 			// 
 			// botonSimulador
 			// 
@@ -324,6 +326,7 @@ namespace Generador_Codigo_HD_DVD
         "oft (HDiSim), si está instalado, para probar el código generado.");
 			this.botonSimulador.UseVisualStyleBackColor = true;
 			this.botonSimulador.Click += new System.EventHandler(this.Evento_Abrir_Simulador);
+			this.botonSimulador.MouseHover += new System.EventHandler(this.Mostrar_Flecha);
 			// 
 			// botonAbrirCarpetaCodigo
 			// 
@@ -337,6 +340,7 @@ namespace Generador_Codigo_HD_DVD
         "ódigo HD DVD generado.");
 			this.botonAbrirCarpetaCodigo.UseVisualStyleBackColor = true;
 			this.botonAbrirCarpetaCodigo.Click += new System.EventHandler(this.Evento_Abrir_Carpeta_Codigo);
+			this.botonAbrirCarpetaCodigo.MouseHover += new System.EventHandler(this.Mostrar_Flecha);
 			// 
 			// Barra_Herramientas
 			// 

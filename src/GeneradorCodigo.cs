@@ -56,6 +56,9 @@ namespace Generador_Codigo_HD_DVD {
 		 * Obtener_URI_NameSpace --> Obtiene la URI que corresponde al NameSpace de dicho XmlDocument.
 		 
 		 
+		 * Literal_XPath --> Escribe el id de un Title como literal de XPath, aunque contenga apóstrofos.
+		 
+		 
 		 * OK_Click --> Compruebo que los TextBox de TimeBase, TickBase y StreamingBuffer son valores numéricos.
 		 *		En caso afirmativo, primero comprueba los valores numéricos, con respecto a los establecidos por
 		 *		defecto. Además, el valor de DefaultLanguage debe ser un valor de texto no numérico.
@@ -1368,11 +1371,12 @@ namespace Generador_Codigo_HD_DVD {
 		}
 
 		private void Cargar_XMLDocuments() {
+			FileStream streamManifest = null, streamMarkup = null, streamPlayList = null;
 			try {
             // Primero cargamos los XMLDocuments que vamos a modificar posteriormente.
-            FileStream streamManifest = new FileStream(this.rutaManifest, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-			FileStream streamMarkup = new FileStream(this.rutaMarkup, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-			FileStream streamPlayList = new FileStream(this.rutaPlayList, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            streamManifest = new FileStream(this.rutaManifest, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+			streamMarkup = new FileStream(this.rutaMarkup, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+			streamPlayList = new FileStream(this.rutaPlayList, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
 			this.documentoManifest.Load(streamManifest);
 			this.documentoMarkup.Load(streamMarkup);
@@ -1403,12 +1407,25 @@ namespace Generador_Codigo_HD_DVD {
 				streamMarkup.Close(); streamMarkup.Dispose();
 				streamPlayList.Close(); streamPlayList.Dispose();
 			} catch (Exception excepcion) {
+				// Cierro los streams que se llegaron a abrir antes del error.
+				if (streamManifest != null) streamManifest.Close();
+				if (streamMarkup != null) streamMarkup.Close();
+				if (streamPlayList != null) streamPlayList.Close();
 				MessageBox.Show("No se pudieron cargar todos los XmlDocuments ni los NameSpaces.\nInténtalo de nuevo.\n\n '" + excepcion.ToString(),
 				                "Error al cargar los XMLs", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.FormPrincipal.Salir();
 			}
 		}
 		
+		// Método que escribe un valor como literal de XPath. Si contiene apóstrofos, se une con concat(),
+		// poniendo cada apóstrofo entre comillas dobles.
+		public static string Literal_XPath(string valor) {
+			if (valor.Contains("'")) {
+				return "concat('" + valor.Replace("'", "', \"'\", '") + "')";
+			}
+			return "'" + valor + "'";
+		}
+
 		// Método que obtiene la URI de un NameSpace
 		private string Obtener_URI_NameSpace(XmlElement elemento, int parametro) {
 			string uri = elemento.Attributes[parametro].Value;
@@ -1425,6 +1442,7 @@ namespace Generador_Codigo_HD_DVD {
 			int checkTickBase3 = 25;
 			int checkTickBase4 = 30;
 			string TickBase5;
+			bool check = true;
 			
 			if (Comprobar_TextBox_Numerico(this.textBoxtimeBase.Text) &
 			    Comprobar_TextBox_Numerico(this.textBoxTickBase.Text) &
@@ -1433,6 +1451,7 @@ namespace Generador_Codigo_HD_DVD {
 				if (this.textBoxtimeBase.Text == checkTimeBase.ToString() || this.textBoxtimeBase.Text == checkTimeBase2.ToString()) {
 					this._TimeBase = this.textBoxtimeBase.Text + "fps";
 				} else {
+					check = false;
 					this.Visible = true;
 					MessageBox.Show("El valor de TimeBase debe ser 50 (para NTSC) o 60 (para PAL). Por defecto es 60.\nPor favor especifica un valor de 50 o 60.", "Error en el TimeBase", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					this.textBoxtimeBase.Text = "";
@@ -1444,6 +1463,7 @@ namespace Generador_Codigo_HD_DVD {
 				    this.textBoxTickBase.Text == checkTimeBase.ToString() || this.textBoxTickBase.Text == checkTimeBase2.ToString()) {
 					this._TickBase = this.textBoxTickBase.Text + "fps";
 				} else {
+					check = false;
 					this.Visible = true;
 					TickBase5 = "El valor de TickBase debe ser 0, 24, 25, 30, 50 o 60. El valor por defecto es 30.";
 					MessageBox.Show(TickBase5 + "\nPor favor especifica un valor de  0, 24, 25, 30, 50 o 60.",
@@ -1455,6 +1475,7 @@ namespace Generador_Codigo_HD_DVD {
 				if (this.textBoxdefaultLanguage.TextLength == 2) {
 					this._DefaultLanguage = this.textBoxdefaultLanguage.Text;
 				} else {
+					check = false;
 					this.Visible = true;
 					MessageBox.Show("El valor de DefaultLanguage debe tener 2 cifras no numéricas. El valor por defecto es 'en'.\nPor favor especifica un valor correcto.",
 					                "Error en el DefaultLanguage", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1464,11 +1485,13 @@ namespace Generador_Codigo_HD_DVD {
 
 				this._StreamingBuffer = this.textBoxStreamingBuffer.Text;
 
-				// Guardar parámetros
-				this.Guardar_Parametros_PlayList(this.documentoPlayList, this.documentoMarkup, this.nameSpacePlayList, this.rutaPlayList, this.rutaMarkup,
-				                                 this._StreamingBuffer, this._TimeBase, this._DefaultLanguage, this._TickBase);
-				// Activo el guardado de la PlayList, ya que tengo cambios pendientes de guardar.
-				this.FormPrincipal.Activar_Guardar(true);
+				// Guardar parámetros, sólo si todos los campos son válidos.
+				if (check == true &&
+				    this.Guardar_Parametros_PlayList(this.documentoPlayList, this.documentoMarkup, this.nameSpacePlayList, this.rutaPlayList, this.rutaMarkup,
+				                                     this._StreamingBuffer, this._TimeBase, this._DefaultLanguage, this._TickBase)) {
+					// Activo el guardado de la PlayList, ya que tengo cambios pendientes de guardar.
+					this.FormPrincipal.Activar_Guardar(true);
+				}
 				} else {
 					this.Visible = true;
 					MessageBox.Show("Los valores de TimeBase, TickBase y StreamingBuffer deben ser numéricos, y el de " +
@@ -1737,12 +1760,16 @@ namespace Generador_Codigo_HD_DVD {
 					
 					titleTimebegin = this.textBoxHH4.Text + ":" + this.textBoxMM4.Text + ":" + this.textBoxSS4.Text + ":" + this.textBoxFF4.Text;
 					Title = title;
-					xpathTitle = "//" + this.prefijoPlayList + ":Title[@id='" + Title + "']";
+					xpathTitle = "//" + this.prefijoPlayList + ":Title[@id=" + Literal_XPath(Title) + "]";
 					
-					// Añadir el Chapter en la ChapterList del Title indicado.
-					this.Agregar_Nodo_Chapter(xpathTitle, this.documentoPlayList, this.nameSpacePlayList,
-					                          this.rutaPlayList, this.rutaPlantillaTitle,
-					                          titleTimebegin);
+					// Añadir el Chapter en la ChapterList del Title indicado. Si falla, el error ya se ha
+					// mostrado y los campos se quedan como estaban.
+					bool hecho = this.Agregar_Nodo_Chapter(xpathTitle, this.documentoPlayList, this.nameSpacePlayList,
+					                                       this.rutaPlayList, this.rutaPlantillaTitle,
+					                                       titleTimebegin);
+					if (!hecho) {
+						return;
+					}
 
 					MessageBox.Show("Chapter insertado correctamente el title de id '" + Title + "'.",
 					                "Chapter insertado correctamente", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1836,7 +1863,7 @@ namespace Generador_Codigo_HD_DVD {
 
                         if (rutaVideo != null)
                         {
-                            string xpathTitle = "//" + this.prefijoPlayList + ":Title[@id='" + titleQuitar + "']";
+                            string xpathTitle = "//" + this.prefijoPlayList + ":Title[@id=" + Literal_XPath(titleQuitar) + "]";
                             bool check = this.Borrar_Nodo(this.documentoPlayList, this.nameSpacePlayList, this.rutaPlayList, xpathTitle);
 
                             if (check == true)
@@ -1852,7 +1879,7 @@ namespace Generador_Codigo_HD_DVD {
                         }
                         else
                         {
-                            string xpathTitle = "//" + this.prefijoPlayList + ":Title[@id='" + titleQuitar + "']";
+                            string xpathTitle = "//" + this.prefijoPlayList + ":Title[@id=" + Literal_XPath(titleQuitar) + "]";
                             bool check = Borrar_Nodo(this.documentoPlayList, this.nameSpacePlayList, this.rutaPlayList, xpathTitle);
 
                             if (check == true)
@@ -2006,9 +2033,12 @@ namespace Generador_Codigo_HD_DVD {
 				
 				try {
 					IFormatter between = new BinaryFormatter();
-					Stream entrada = new FileStream(rutaTitles, FileMode.Open, FileAccess.Read, FileShare.Read);
-					this.diccionarioTitlesAnyadidos = (Dictionary<string,string>)between.Deserialize(entrada);
-					entrada.Close();
+					// Sólo se crean los tipos del diccionario de Titles que guarda la aplicación.
+					between.Binder = new EnlazadorTipos(typeof(Dictionary<string,string>), typeof(KeyValuePair<string,string>),
+					                                    EqualityComparer<string>.Default.GetType());
+					using (Stream entrada = new FileStream(rutaTitles, FileMode.Open, FileAccess.Read, FileShare.Read)) {
+						this.diccionarioTitlesAnyadidos = (Dictionary<string,string>)between.Deserialize(entrada);
+					}
 					
 					// Crear la colección de Titles añadidos actualmente, con el fin de
 					// recuperarlos en los TextBoxes que usen autocompletado.

@@ -353,12 +353,12 @@ namespace Generador_Codigo_HD_DVD
                 di.Create();
                 // Assigning Attributes replaces every attribute with Hidden rather than adding it.
                 // Create() does nothing if the folder already exists, so this method can be
-                // repeated on the same path. Only IOException is caught here; other exceptions
-                // propagate to the caller.
+                // repeated on the same path. Any exception, such as access denied on a folder
+                // without write permission, is shown here and returns false.
                 if (oculta == true) di.Attributes = FileAttributes.Hidden;				// Indicamos que la carpeta
                                                                                         // será oculta
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 string mensaje1 = "No se ha podido crear la carpeta '" + rutaDirectorio + "\\" + nombreCarpeta + "'. ";
                 string mensaje2 = "Es recomendable que vuelva a crear el proyecto porque la aplicación no funcionará ";
@@ -379,12 +379,13 @@ namespace Generador_Codigo_HD_DVD
             bool todoBien = true;
             try
             {
-                // Delete(true) removes subfolders and their files. Only IOException is caught.
+                // Delete(true) removes subfolders and their files. Any exception, such as access
+                // denied, is shown here and returns false.
                 DirectoryInfo di = new DirectoryInfo(rutaCarpeta);
                 // True means delete all subdirectories also
                 di.Delete(true);
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 string mensaje1 = "No se pudo borrar la carpeta '" + rutaCarpeta + "' .\n";
                 MessageBox.Show(mensaje1 + ex.ToString(), "Error al borrar carpeta", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -404,7 +405,7 @@ namespace Generador_Codigo_HD_DVD
             bool todoBien = true;
 
             DirectoryInfo directorio1 = new DirectoryInfo(@carpetaOrigen);
-            DirectoryInfo directorio2 = new DirectoryInfo(@carpetaOrigen);
+            DirectoryInfo directorio2 = new DirectoryInfo(@carpetaDestino);
             if (!(directorio1.Exists && directorio2.Exists))
             {
                 todoBien = false;
@@ -697,6 +698,7 @@ namespace Generador_Codigo_HD_DVD
                     // before it is accepted.
                     bool relacion16_9 = Imagen.Comprobar_Relacion_16_9(imagen);
                     bool tamanyoMinimo = Imagen.Comprobar_Tamanyo_Minimo(imagen);
+                    imagen.Dispose();       // Liberamos la imagen para no dejar bloqueado su archivo.
 
                     if (relacion16_9 && tamanyoMinimo)
                     {
@@ -918,12 +920,12 @@ namespace Generador_Codigo_HD_DVD
                                                          "\\" + NombreProyecto + ".proyectohddvd");
 
                     // "0" marks that no code has been generated yet for this project.
-                    Escribir_En_Archivo("0", directorio + "\\" + NombreProyecto + ".proyectohddvd");		// Escribimos que todavía no se ha generado el código.
+                    bool todoBien6 = Escribir_En_Archivo("0", directorio + "\\" + NombreProyecto + ".proyectohddvd");		// Escribimos que todavía no se ha generado el código.
 
                     // The serialized files are only written when every folder and every line of
                     // the project file were written. Otherwise the loading form is hidden and the
                     // user can retry.
-                    if (todoBien && todoBien2 && todoBien4 && todoBien5 && todoPerfecto)
+                    if (todoBien && todoBien2 && todoBien4 && todoBien5 && todoBien6 && todoPerfecto)
                     {
                         try
                         {

@@ -368,9 +368,13 @@ namespace Generador_Codigo_HD_DVD
 			try
 			{
 				IFormatter formateador = new BinaryFormatter();
-				Stream entrada = new FileStream(rutaBotones, FileMode.Open, FileAccess.Read, FileShare.Read);
-				botones = (Dictionary<int, Boton>)formateador.Deserialize(entrada);
-				entrada.Close();
+				// Sólo se crean los tipos del diccionario de botones que guarda la aplicación.
+				formateador.Binder = new EnlazadorTipos(typeof(Dictionary<int, Boton>), typeof(KeyValuePair<int, Boton>),
+				                                        EqualityComparer<int>.Default.GetType(), typeof(Boton), typeof(Rectangle));
+				using (Stream entrada = new FileStream(rutaBotones, FileMode.Open, FileAccess.Read, FileShare.Read))
+				{
+					botones = (Dictionary<int, Boton>)formateador.Deserialize(entrada);
+				}
 			}
 			catch (Exception e)
 			{
@@ -589,7 +593,7 @@ namespace Generador_Codigo_HD_DVD
 			foreach (string archivo in Archivos_Boton(boton))
 			{
 				string tamanyo = PantallaBienvenida.Obtener_Tamanyo_Archivo(rutaTemp + "\\ADV_OBJ\\images\\" + archivo).ToString();
-				generador.Agregar_ApplicationResource("//" + generador.prefijoPlayList + ":Title[@id='" + boton.Title + "']", generador.documentoPlayList,
+				generador.Agregar_ApplicationResource("//" + generador.prefijoPlayList + ":Title[@id=" + GeneradorCodigo.Literal_XPath(boton.Title) + "]", generador.documentoPlayList,
 				                                      generador.nameSpacePlayList, generador.rutaPlayList, tamanyo, rutaImagenesDisco + archivo);
 				generador.Anyadir_Nodo_al_Final(generador.documentoManifest.DocumentElement.LastChild, generador.documentoManifest,
 				                                rutaImagenesDisco + archivo, generador.rutaManifest);

@@ -148,13 +148,14 @@ namespace Generador_Codigo_HD_DVD.Tests
 		/// <summary>
 		/// Creates a project through the welcome screen (as its Continue button does) and runs the
 		/// body while the main window is open; the main window is closed afterwards. A null body
-		/// means the main window must not open.
+		/// means the main window must not open. The project goes in Carpeta unless another folder
+		/// is named.
 		/// </summary>
-		public void Nuevo_Proyecto(string nombre, string imagen, Action<Proyecto_HD_DVD> cuerpo)
+		public void Nuevo_Proyecto(string nombre, string imagen, Action<Proyecto_HD_DVD> cuerpo, string carpeta = null)
 		{
 			Abrir(cuerpo, delegate
 			{
-				Poner(Bienvenida, "RutaDirectorio", Carpeta);
+				Poner(Bienvenida, "RutaDirectorio", carpeta ?? Carpeta);
 				Poner(Bienvenida, "RutaImagen", imagen);
 				((TextBox)Campo(Bienvenida, "textBoxNombreProyecto")).Text = nombre;
 				Invocar(Bienvenida, "Evento_Generar_Nuevo_Proyecto", null, EventArgs.Empty);

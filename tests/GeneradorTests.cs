@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -110,6 +112,13 @@ namespace Generador_Codigo_HD_DVD.Tests
 					Assert.Contains("· id: Video .", a.Mensajes.Last());
 				});
 				Assert.Single(a.Mensajes);
+
+				// A titles file holding a type that the program does not write is refused.
+				using (FileStream archivo = File.Create(a.Ruta("_Objetos_Serializados", "PruebaTitles.bin")))
+					new BinaryFormatter().Serialize(archivo, new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { "Video", null } });
+				a.Proyecto_Existente("Prueba", p => p.generador.Mostrar_Titles());
+				Assert.Contains("No se pudieron extraer los datos del archivo binario de Titles", a.Mensajes[1]);
+				Assert.Contains("No hay ningún Title creado", a.Mensajes.Last());
 			}
 		}
 	}

@@ -48,6 +48,11 @@ namespace Generador_Codigo_HD_DVD.Tests
 				Assert.Contains("contiene caracteres prohibidos", a.Mensajes.Last());
 				a.Nuevo_Proyecto("", imagen, null);
 				Assert.Contains("Hay algún campo vacío", a.Mensajes.Last());
+				// /sys takes no new folders or files, not even from root: each failure is told and
+				// the project is not opened.
+				a.Nuevo_Proyecto("Prueba", imagen, null, "/sys");
+				Assert.Contains("No se ha podido crear la carpeta '/sys\\Codigo_Generado'", string.Join("\n", a.Mensajes));
+				Assert.StartsWith("Error: Error al intentar crear el proyecto", a.Mensajes.Last());
 				Assert.Equal(new[] { "origen" }, Directory.GetFileSystemEntries(a.Carpeta).Select(Path.GetFileName));
 			}
 		}
