@@ -1389,18 +1389,18 @@ namespace Generador_Codigo_HD_DVD {
 			this.nameSpacePlayList = new XmlNamespaceManager(this.documentoPlayList.NameTable);
 
 			// Primero obtengo las URI para cada nameSpace
-			string NMa = this.Obtener_URI_NameSpace(documentoManifest.DocumentElement, 0);
-			string NPl = this.Obtener_URI_NameSpace(documentoPlayList.DocumentElement, 0);
-			string NMu1 = this.Obtener_URI_NameSpace(documentoMarkup.DocumentElement, 1);
-			string NMu2 = this.Obtener_URI_NameSpace(documentoMarkup.DocumentElement, 2);
-			string NMu3 = this.Obtener_URI_NameSpace(documentoMarkup.DocumentElement, 3);
+			string uriManifest = this.Obtener_URI_NameSpace(documentoManifest.DocumentElement, 0);
+			string uriPlayList = this.Obtener_URI_NameSpace(documentoPlayList.DocumentElement, 0);
+			string uriMarkup = this.Obtener_URI_NameSpace(documentoMarkup.DocumentElement, 1);
+			string uriMarkupStyle = this.Obtener_URI_NameSpace(documentoMarkup.DocumentElement, 2);
+			string uriMarkupState = this.Obtener_URI_NameSpace(documentoMarkup.DocumentElement, 3);
 
 			// Con las URI de cada NS ya puedo añadir cada NS
-			this.nameSpaceManifest.AddNamespace(this.prefijoManifest, NMa);
-			this.nameSpaceMarkup.AddNamespace(this.prefijoMarkup, NMu1);
-			this.nameSpaceMarkup.AddNamespace(prefijoMarkupStyle, NMu2);
-			this.nameSpaceMarkup.AddNamespace(this.prefijoMarkupState, NMu3);
-			this.nameSpacePlayList.AddNamespace(this.prefijoPlayList, NPl);
+			this.nameSpaceManifest.AddNamespace(this.prefijoManifest, uriManifest);
+			this.nameSpaceMarkup.AddNamespace(this.prefijoMarkup, uriMarkup);
+			this.nameSpaceMarkup.AddNamespace(prefijoMarkupStyle, uriMarkupStyle);
+			this.nameSpaceMarkup.AddNamespace(this.prefijoMarkupState, uriMarkupState);
+			this.nameSpacePlayList.AddNamespace(this.prefijoPlayList, uriPlayList);
 
 			// Cierro stream y libero memoria del sistema.
 				streamManifest.Close(); streamManifest.Dispose();
@@ -1441,7 +1441,7 @@ namespace Generador_Codigo_HD_DVD {
 			int checkTickBase2 = 24;
 			int checkTickBase3 = 25;
 			int checkTickBase4 = 30;
-			string TickBase5;
+			string nota1;
 			bool check = true;
 			
 			if (Comprobar_TextBox_Numerico(this.textBoxtimeBase.Text) &
@@ -1465,8 +1465,8 @@ namespace Generador_Codigo_HD_DVD {
 				} else {
 					check = false;
 					this.Visible = true;
-					TickBase5 = "El valor de TickBase debe ser 0, 24, 25, 30, 50 o 60. El valor por defecto es 30.";
-					MessageBox.Show(TickBase5 + "\nPor favor especifica un valor de  0, 24, 25, 30, 50 o 60.",
+					nota1 = "El valor de TickBase debe ser 0, 24, 25, 30, 50 o 60. El valor por defecto es 30.";
+					MessageBox.Show(nota1 + "\nPor favor especifica un valor de  0, 24, 25, 30, 50 o 60.",
 					                "Error en el TickBase", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					this.textBoxTickBase.Text = "";
 					this.textBoxTickBase.Focus();
@@ -1519,7 +1519,7 @@ namespace Generador_Codigo_HD_DVD {
 			// ANTES DE NADA, CREO LOS STRINGS QUE CONTENDRÁN LOS DATOS A AÑADIR SEGÚN LO ESPECIFICADO
 			string id, titleDuration, titleNumber, displayName, onEnd, titletimebegin, titletimeend, src;
 			// Valor del dataSource del PrimaryAudioVideoClip.
-			string nombreTitle = this.textBoxDataSource.Text;
+			string dataSource = this.textBoxDataSource.Text;
 
 			// COMPROBAR QUE LOS TEXTBOXES ID Y DISPLAYNAME ESTÉN RELLENOS... CAMPOS OBLIGATORIOS.
 			if (this.textBoxID.TextLength > 0 && this.textBoxDisplayName.TextLength > 0) {
@@ -1603,13 +1603,13 @@ namespace Generador_Codigo_HD_DVD {
 				if (this.checkBoxPrimaryAudioVideoClip.Checked == true) {
 					if (this.coleccionDataSource.Contains(this.textBoxDataSource.Text) == true &&
 						Comprobar_TextBox_Numerico(this.textBoxDataSource.Text) == false) {
-						nombreTitle = this.textBoxDataSource.Text;
+						dataSource = this.textBoxDataSource.Text;
 					} else {
 						check = false;
 						string nota1 = "El campo DataSource no es válido. Especifica el valor ";
 						string nota2 = "'P-storage', 'Disc', 'Network' o 'FileCache'.";
 						MessageBox.Show(nota1 + nota2, "Error en el campo DataSource", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-						nombreTitle = this.textBoxDataSource.Text = "Disc";
+						dataSource = this.textBoxDataSource.Text = "Disc";
 						this.textBoxDataSource.Focus();
 					}
 				}
@@ -1633,9 +1633,9 @@ namespace Generador_Codigo_HD_DVD {
 							return;
 						}
 						
-						bool existe = PantallaBienvenida.Copiar_Archivo(this.RutaOrigenVideoWindows, this.RutaDestinoVideoWindows);
+						bool copiado = PantallaBienvenida.Copiar_Archivo(this.RutaOrigenVideoWindows, this.RutaDestinoVideoWindows);
 						
-						if (!existe) {
+						if (!copiado) {
 							this.Cursor = Cursors.Arrow;
 							this.Escoger_Video();
 							this.Cursor = Cursors.Arrow;
@@ -1656,7 +1656,7 @@ namespace Generador_Codigo_HD_DVD {
 						
 						bool hechoAgregarTitle = this.Agregar_Title(this.rutaPlantillaTitle, true, this.documentoPlayList,
 						                                            this.rutaPlayList, id, titleDuration, titleNumber, displayName, onEnd,
-						                                            titletimebegin, titletimeend, nombreTitle, src);
+						                                            titletimebegin, titletimeend, dataSource, src);
 						
 						if (hechoAgregarTitle == false) {
 							this.diccionarioTitlesAnyadidos.Remove(id);
@@ -1665,7 +1665,7 @@ namespace Generador_Codigo_HD_DVD {
 							return;
 						}
 						
-						this.Mostrar_Datos_Nuevo_Title(true, id, titleDuration, titleNumber, displayName, onEnd, titletimebegin, titletimeend, nombreTitle, src);
+						this.Mostrar_Datos_Nuevo_Title(true, id, titleDuration, titleNumber, displayName, onEnd, titletimebegin, titletimeend, dataSource, src);
 						this.numTitles = this.diccionarioTitlesAnyadidos.Count;
 					} else {
 						bool insertarDiccionario = Insertar_Title_En_Diccionario(this.diccionarioTitlesAnyadidos, id, this.RutaDestinoVideoWindows);
@@ -1676,11 +1676,11 @@ namespace Generador_Codigo_HD_DVD {
 							return;
 						}
 						
-						bool hechoAgregarTitle2 = this.Agregar_Title(this.rutaPlantillaTitle, false, this.documentoPlayList,
-						                                             this.rutaPlayList, id, titleDuration, titleNumber, displayName, onEnd,
-						                                             "", "", "", "");
+						bool hechoAgregarTitle = this.Agregar_Title(this.rutaPlantillaTitle, false, this.documentoPlayList,
+						                                            this.rutaPlayList, id, titleDuration, titleNumber, displayName, onEnd,
+						                                            "", "", "", "");
 						
-						if (hechoAgregarTitle2 == false) {
+						if (hechoAgregarTitle == false) {
 							this.diccionarioTitlesAnyadidos.Remove(id);
 							this.coleccionTitlesAnyadidos.Remove(id);
 							this.Cursor = Cursors.Arrow;
@@ -2004,14 +2004,14 @@ namespace Generador_Codigo_HD_DVD {
 
 		// Método que muestra los Titles actualmente añadidos.
 		public void Mostrar_Titles() {
-			string primeraLinea = "Titles actualmente creados:\n";
+			string mensaje = "Titles actualmente creados:\n";
 			
 			if(this.coleccionTitlesAnyadidos.Count > 0) {
 				foreach (string Title in this.coleccionTitlesAnyadidos) {
-					primeraLinea = primeraLinea + "· id: " + Title + " .\n";
+					mensaje = mensaje + "· id: " + Title + " .\n";
 				}
 				
-				MessageBox.Show(primeraLinea, "Titles actuales", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(mensaje, "Titles actuales", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			else {
 				string mensajefinal = "No hay ningún Title creado actualmente.\nSi desea guardar los cambios en el";
@@ -2032,12 +2032,12 @@ namespace Generador_Codigo_HD_DVD {
 				FileInfo fDic = new FileInfo(rutaTitles);
 				
 				try {
-					IFormatter between = new BinaryFormatter();
+					IFormatter formateador = new BinaryFormatter();
 					// Sólo se crean los tipos del diccionario de Titles que guarda la aplicación.
-					between.Binder = new EnlazadorTipos(typeof(Dictionary<string,string>), typeof(KeyValuePair<string,string>),
-					                                    EqualityComparer<string>.Default.GetType());
+					formateador.Binder = new EnlazadorTipos(typeof(Dictionary<string,string>), typeof(KeyValuePair<string,string>),
+					                                        EqualityComparer<string>.Default.GetType());
 					using (Stream entrada = new FileStream(rutaTitles, FileMode.Open, FileAccess.Read, FileShare.Read)) {
-						this.diccionarioTitlesAnyadidos = (Dictionary<string,string>)between.Deserialize(entrada);
+						this.diccionarioTitlesAnyadidos = (Dictionary<string,string>)formateador.Deserialize(entrada);
 					}
 					
 					// Crear la colección de Titles añadidos actualmente, con el fin de
@@ -2067,9 +2067,9 @@ namespace Generador_Codigo_HD_DVD {
 				
 				nodoOrigen.ParentNode.AppendChild(nuevoNodo);
 								
-				FileStream outt = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
-				documento.Save( outt );
-				outt.Close(); outt.Dispose();
+				FileStream salida = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
+				documento.Save( salida );
+				salida.Close(); salida.Dispose();
 			} catch (Exception excepcion) {
 				string nota1 = "Error al insertar un clon del nodo <" + nodoOrigen.Name;
 				MessageBox.Show(nota1 + "> en el nodo <" + nodoOrigen.ParentNode.Name + ">.\n\n" + excepcion.ToString(),
@@ -2089,9 +2089,9 @@ namespace Generador_Codigo_HD_DVD {
 				nodoBorrar = documento.SelectSingleNode(xpath, nm);
 				nodoBorrar.ParentNode.RemoveChild(nodoBorrar);
 
-				FileStream outt = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
-				documento.Save( outt );
-				outt.Close(); outt.Dispose();
+				FileStream salida = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
+				documento.Save( salida );
+				salida.Close(); salida.Dispose();
 			} catch (Exception excepcion) {
 				string nota1 = "Error al borrar el nodo. Inténtelo de nuevo.\n\n";
 				MessageBox.Show(nota1 + excepcion.ToString(), "No se pudo borrar nodo", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2126,19 +2126,19 @@ namespace Generador_Codigo_HD_DVD {
 
 				// GUARDO DOCUMENTOS
 
-				FileStream outt = new FileStream(rutaArchivoPlayList, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
-				documentoPlayList.Save(outt);
-				outt.Close();
-				outt.Dispose();
+				FileStream salida = new FileStream(rutaArchivoPlayList, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
+				documentoPlayList.Save(salida);
+				salida.Close();
+				salida.Dispose();
 
 				// DEFAULTLANGUAGE
 				XmlNode elementoMarkup = documentoMarkup.DocumentElement;
 				elementoMarkup.Attributes[0].Value = defaultLanguage;
 
-				FileStream outtt = new FileStream(rutaArchivoMarkup, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
-				documentoMarkup.Save(outtt);
-				outtt.Close();
-				outtt.Dispose();
+				FileStream salidaMarkup = new FileStream(rutaArchivoMarkup, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
+				documentoMarkup.Save(salidaMarkup);
+				salidaMarkup.Close();
+				salidaMarkup.Dispose();
 			} catch (Exception excepcion) {
 				MessageBox.Show("Error al guardar los parámetros de la PlayList. Inténtelo de nuevo.\n\n" + excepcion.ToString(),
 				                "No se pudieron guardar los cambios en la PlayList", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2203,9 +2203,9 @@ namespace Generador_Codigo_HD_DVD {
 				XmlNode nuevoTitle = documento.ImportNode( elementoTitle, true );
 				documento.DocumentElement.LastChild.AppendChild(nuevoTitle);
 				
-				FileStream outt = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
-				documento.Save( outt );
-				outt.Close(); outt.Dispose();
+				FileStream salida = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
+				documento.Save( salida );
+				salida.Close(); salida.Dispose();
 			} catch (Exception excepcion) {
 				MessageBox.Show("No se pudo crear el Title '" + id + "'.Inténtalo de nuevo.\n\n" + excepcion.ToString(),
 				                "No se pudo crear Title", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2267,9 +2267,9 @@ namespace Generador_Codigo_HD_DVD {
 				nuevoMetodoAudioFunction.Attributes[2].Value = src;
 				elementoAudioFunctions.AppendChild(nuevoMetodoAudioFunction);
 				
-				FileStream outt = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
-				documento.Save( outt );
-				outt.Close(); outt.Dispose();
+				FileStream salida = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
+				documento.Save( salida );
+				salida.Close(); salida.Dispose();
 			} catch (Exception excepcion) {
 				MessageBox.Show("No se pudo crear el código del botón en el Title.\nInténtalo de nuevo.\n\n" + excepcion.ToString(),
 				                "No se pudo crear el botón en el Title", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2301,9 +2301,9 @@ namespace Generador_Codigo_HD_DVD {
 				
 				padre.AppendChild(nuevo);
 				
-				FileStream outt = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
-				documento.Save( outt );
-				outt.Close(); outt.Dispose();
+				FileStream salida = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
+				documento.Save( salida );
+				salida.Close(); salida.Dispose();
 				
 				check = true;
 			} catch (Exception excepcion) {
@@ -2344,9 +2344,9 @@ namespace Generador_Codigo_HD_DVD {
 				Console.WriteLine(elementoChapterList.Name);
 				elementoChapterList.AppendChild(elementoChapter);
 				
-				FileStream outt = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
-				documento.Save( outt );
-				outt.Close(); outt.Dispose();
+				FileStream salida = new FileStream( rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite );
+				documento.Save( salida );
+				salida.Close(); salida.Dispose();
 			} catch (Exception excepcion) {
 				string nota1 = "Error al crear el nodo '<Chapter>'.\n\n";
 				MessageBox.Show(nota1 + excepcion.ToString(), "No se pudo crear nodo Chapter", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2377,8 +2377,8 @@ namespace Generador_Codigo_HD_DVD {
                 originalElementImage.Attributes[2].Value = width + "px";
                 originalElementImage.Attributes[3].Value = height + "px";
                 // Modificamos ruta de las imágenes añadiendo file:///dvddisc/ADV_OBJ/images/ a cada una de las rutas.
-                string RutaTimbreImagenes = "file:///dvddisc/ADV_OBJ/images/";
-                string rutaImagesSrc = "url( '" + RutaTimbreImagenes + url1 + "' ) url( '" + RutaTimbreImagenes + url2 + "' ) url( '" + RutaTimbreImagenes + url3 + "' )";
+                string rutaImagenesDisco = "file:///dvddisc/ADV_OBJ/images/";
+                string rutaImagesSrc = "url( '" + rutaImagenesDisco + url1 + "' ) url( '" + rutaImagenesDisco + url2 + "' ) url( '" + rutaImagenesDisco + url3 + "' )";
                 originalElementImage.Attributes[4].Value = rutaImagesSrc;
 
                 // IMPORTO NODO
@@ -2386,10 +2386,10 @@ namespace Generador_Codigo_HD_DVD {
 
                 buttonsLayout.AppendChild(nuevoElementButton);
 
-                FileStream outt = new FileStream(rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
-                documento.Save(outt);
-                outt.Close();
-                outt.Dispose();
+                FileStream salida = new FileStream(rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
+                documento.Save(salida);
+                salida.Close();
+                salida.Dispose();
             } catch (Exception excepcion) {
                 string nota1 = "Error al insertar el botón en el Markup. Inténtalo de nuevo.\n\n";
                 MessageBox.Show(nota1 + excepcion.ToString(), "Error en el Markup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2462,10 +2462,10 @@ namespace Generador_Codigo_HD_DVD {
                 nodoLastContainedEventsBoton.InsertBefore(nuevoCue2, nodoLastContainedEventsBoton.LastChild);
                 nodoContainedEventsBoton.InsertBefore(nuevoCue1, nodoContainedEventsBoton.LastChild);
 
-                FileStream outt = new FileStream(rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
-                documento.Save(outt);
-                outt.Close();
-                outt.Dispose();
+                FileStream salida = new FileStream(rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
+                documento.Save(salida);
+                salida.Close();
+                salida.Dispose();
             } catch (Exception excepcion) {
                 string nota1 = "Error al insertar los nodos del evento Foco.\n\n";
                 MessageBox.Show(nota1 + excepcion.ToString(), "Error en evento Foco", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2506,10 +2506,10 @@ namespace Generador_Codigo_HD_DVD {
                 nodoContainedEventsBoton.InsertAfter(nuevoEvent, nodoContainedEventsBoton.LastChild);
                 nodoLastContainedEventsBoton.InsertBefore(nuevoCue, nodoLastContainedEventsBoton.LastChild);
 
-                FileStream outt = new FileStream(rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
-                documento.Save(outt);
-                outt.Close();
-                outt.Dispose();
+                FileStream salida = new FileStream(rutaArchivo, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite);
+                documento.Save(salida);
+                salida.Close();
+                salida.Dispose();
             } catch (Exception excepcion) {
                 string nota1 = "Error al insertar los nodos del evento click.\n\n";
                 MessageBox.Show(nota1 + excepcion.ToString(), "Error en evento Click", MessageBoxButtons.OK, MessageBoxIcon.Warning);
