@@ -1428,8 +1428,7 @@ namespace Generador_Codigo_HD_DVD {
 
 		// Método que obtiene la URI de un NameSpace
 		private string Obtener_URI_NameSpace(XmlElement elemento, int parametro) {
-			string uri = elemento.Attributes[parametro].Value;
-			return uri;
+			return elemento.Attributes[parametro].Value;
 		}
 
 		// Botón Guardar.
@@ -1504,17 +1503,11 @@ namespace Generador_Codigo_HD_DVD {
 		// Comprobar que un TextBox es numérico.
 		private bool Comprobar_TextBox_Numerico(string s) {
 			int checkNumero;
-			bool esNumerico = false;
-			esNumerico = Int32.TryParse(s, out checkNumero);
-			return esNumerico;
+			return Int32.TryParse(s, out checkNumero);
 		}
 
 		// Añadir Title
 		private void Anyadir_Title() {
-			
-			if(this.RutaOrigenVideoWindows != null) {
-				FileInfo infoOrigen= new FileInfo(this.RutaOrigenVideoWindows);
-			}
 
 			// ANTES DE NADA, CREO LOS STRINGS QUE CONTENDRÁN LOS DATOS A AÑADIR SEGÚN LO ESPECIFICADO
 			string id, titleDuration, titleNumber, displayName, onEnd, titletimebegin, titletimeend, src;
@@ -1695,8 +1688,7 @@ namespace Generador_Codigo_HD_DVD {
 					this.RutaDestinoVideoWindows = null;
 					this.RutaOrigenVideoWindows = null;
 					this.Resetear_TextBoxes();
-                    int checkTitleNumber = Int32.Parse(titleNumber);
-                    this.textBoxTitleNumber.Text = (checkTitleNumber + 1).ToString();
+                    this.textBoxTitleNumber.Text = (Int32.Parse(titleNumber) + 1).ToString();
 				}
 				
 				this.Cursor = Cursors.Arrow;
@@ -1747,7 +1739,7 @@ namespace Generador_Codigo_HD_DVD {
 		
 		// Método que añade un Chapter en la ChapterList del Title escogido, si éste ya existe.
 		private void Anyadir_Chapter(string title) {			
-			string titleTimebegin, xpathTitle, Title;
+			string titleTimebegin, xpathTitle;
 			
 			// COMPROBAR QUE LOS VALORES NUMÉRICOS TENGAS 2 CIFRAS Y SEAN NÚMEROS
 			if (Comprobar_TextBox_Numerico(this.textBoxHH4.Text) && Comprobar_TextBox_Numerico(this.textBoxMM4.Text) &&
@@ -1759,8 +1751,7 @@ namespace Generador_Codigo_HD_DVD {
 				if (this.diccionarioTitlesAnyadidos.ContainsKey(title) && title.Length > 0) {
 					
 					titleTimebegin = this.textBoxHH4.Text + ":" + this.textBoxMM4.Text + ":" + this.textBoxSS4.Text + ":" + this.textBoxFF4.Text;
-					Title = title;
-					xpathTitle = "//" + this.prefijoPlayList + ":Title[@id=" + Literal_XPath(Title) + "]";
+					xpathTitle = "//" + this.prefijoPlayList + ":Title[@id=" + Literal_XPath(title) + "]";
 					
 					// Añadir el Chapter en la ChapterList del Title indicado. Si falla, el error ya se ha
 					// mostrado y los campos se quedan como estaban.
@@ -1771,7 +1762,7 @@ namespace Generador_Codigo_HD_DVD {
 						return;
 					}
 
-					MessageBox.Show("Chapter insertado correctamente el title de id '" + Title + "'.",
+					MessageBox.Show("Chapter insertado correctamente el title de id '" + title + "'.",
 					                "Chapter insertado correctamente", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 					// Resetear campos de la pestaña de generar código para añadir un nuevo Chapter
@@ -2029,7 +2020,6 @@ namespace Generador_Codigo_HD_DVD {
 				this.diccionarioTitlesAnyadidos = new Dictionary<string,string>();
 			} else {
 				rutaTitles = RutaDirectorio + "\\_Objetos_Serializados\\" + NombreProyecto + "Titles.bin";
-				FileInfo fDic = new FileInfo(rutaTitles);
 				
 				try {
 					IFormatter formateador = new BinaryFormatter();
