@@ -15,7 +15,7 @@ namespace Generador_Codigo_HD_DVD
         /// <summary>
         /// Instanciamos un objeto de la clase principal de la que cuelga todo el proyecto.
         /// </summary>
-        private Proyecto_HD_DVD p;
+        private Proyecto_HD_DVD proyecto;
 
         string NombreProyecto;
         string RutaImagen, NombreImagen, RutaDirectorio;
@@ -32,8 +32,8 @@ namespace Generador_Codigo_HD_DVD
 			InitializeComponent();
 			
             // Proyecto_HD_DVD is built here, before Load runs, because the Load handler writes the
-            // screen sizes into p. It receives this form as its owner reference.
-            p = new Proyecto_HD_DVD(this);
+            // screen sizes into proyecto. It receives this form as its owner reference.
+            proyecto = new Proyecto_HD_DVD(this);
 		}
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace Generador_Codigo_HD_DVD
         /// </summary>
         private void Evento_Mostrar_Ayuda(object sender, EventArgs e)
         {
-            // Mostrar_Ayuda is static on Proyecto_HD_DVD, so it does not depend on p.
+            // Mostrar_Ayuda is static on Proyecto_HD_DVD, so it does not depend on proyecto.
             Proyecto_HD_DVD.Mostrar_Ayuda();
         }
 
@@ -237,7 +237,7 @@ namespace Generador_Codigo_HD_DVD
             // numLinea counts from 1; the loop skips numLinea - 1 lines. If the file has fewer
             // lines, ReadLine returns null, and that null is returned. On an exception the
             // "<<¡¡ERROR!!>>" marker is returned after the message box.
-            string mire = "<<¡¡ERROR!!>>";
+            string linea = "<<¡¡ERROR!!>>";
 
             try
             {
@@ -246,7 +246,7 @@ namespace Generador_Codigo_HD_DVD
                 {
                     sr.ReadLine();		// leer una línea
                 }
-                mire = sr.ReadLine();
+                linea = sr.ReadLine();
                 sr.Close();
                 sr.Dispose();
             }
@@ -255,7 +255,7 @@ namespace Generador_Codigo_HD_DVD
                 MessageBox.Show("No se ha podido leer la línea " + numLinea.ToString() + " del archivo '" + rutaFichero + "'.\n"
                         		+ e.ToString(), "Error al leer el archivo del proyecto", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return mire;
+            return linea;
         }
 
         /// <summary>
@@ -404,24 +404,21 @@ namespace Generador_Codigo_HD_DVD
         {
             bool todoBien = true;
 
-            DirectoryInfo directorio1 = new DirectoryInfo(@carpetaOrigen);
-            DirectoryInfo directorio2 = new DirectoryInfo(@carpetaDestino);
-            if (!(directorio1.Exists && directorio2.Exists))
+            DirectoryInfo directorioOrigen = new DirectoryInfo(@carpetaOrigen);
+            DirectoryInfo directorioDestino = new DirectoryInfo(@carpetaDestino);
+            if (!(directorioOrigen.Exists && directorioDestino.Exists))
             {
                 todoBien = false;
             }
             
             try
             {
-                DirectoryInfo dataDir = new DirectoryInfo(carpetaOrigen);
-                
                 // Only the top-level files are copied, not subfolders. Existing files in the
                 // destination are overwritten.
-                FileInfo[] archivos = dataDir.GetFiles();
+                FileInfo[] archivos = directorioOrigen.GetFiles();
                 foreach (FileInfo archivo in archivos)
                 {
-                    string bufferNombre = archivo.Name;
-                    archivo.CopyTo(carpetaDestino + "\\" + bufferNombre, true);
+                    archivo.CopyTo(carpetaDestino + "\\" + archivo.Name, true);
                 }
             }
             catch (Exception e)
@@ -582,8 +579,7 @@ namespace Generador_Codigo_HD_DVD
             i += 6;
             int j = str.IndexOf(",", 15);
             string ancho = str.Substring(i, j-i);
-            int iancho = int.Parse(ancho);
-            return iancho;
+            return int.Parse(ancho);
         }
         
         /// <summary>
@@ -600,8 +596,7 @@ namespace Generador_Codigo_HD_DVD
             i += 7;
             int j = str.IndexOf("}", 27);
             string alto = str.Substring(i, j-i);
-            int ialto = int.Parse(alto);
-            return ialto;
+            return int.Parse(alto);
         }
         
         /// <summary>
@@ -611,24 +606,23 @@ namespace Generador_Codigo_HD_DVD
         private Size comprobar_resolucion_pantalla()
         {
             Screen myScreen = Screen.PrimaryScreen;
-            string ancho_pantalla, alto_pantalla;
-            Rectangle r = myScreen.Bounds;
-            ancho_pantalla = r.ToString();
+            string limites_pantalla, area_util_pantalla;
+            limites_pantalla = myScreen.Bounds.ToString();
             // WorkingArea excludes the taskbar and docked bars. alturaUtilPantalla is therefore
             // the usable height, while alturaPantalla is the full height taken from Bounds.
-            alto_pantalla = myScreen.WorkingArea.ToString();
+            area_util_pantalla = myScreen.WorkingArea.ToString();
 
-            p.alturaUtilPantalla = obtener_altura_pantalla(alto_pantalla);	// útil
+            proyecto.alturaUtilPantalla = obtener_altura_pantalla(area_util_pantalla);	// útil
 
-            p.anchoPantalla = obtener_ancho_pantalla(ancho_pantalla);
+            proyecto.anchoPantalla = obtener_ancho_pantalla(limites_pantalla);
             // Both values are read from the same Bounds string; the Height parser works on it the
             // same way as on the WorkingArea string.
-            p.alturaPantalla = obtener_altura_pantalla(ancho_pantalla);
+            proyecto.alturaPantalla = obtener_altura_pantalla(limites_pantalla);
 
             // The limit is 1024 wide and 720 high. Failing either one hides the form, warns, and
             // closes it while Load is still running. The non-short-circuit | evaluates both
             // comparisons, which has no side effects here.
-            if (p.anchoPantalla < 1024 | p.alturaPantalla < 720)
+            if (proyecto.anchoPantalla < 1024 | proyecto.alturaPantalla < 720)
             {
                 // cerrar este form y la aplicación.
                 this.Visible = false;
@@ -639,7 +633,7 @@ namespace Generador_Codigo_HD_DVD
             }
             // The returned size is still computed when the form is closing; Load stores it
             // regardless.
-            return new Size(p.anchoPantalla, p.alturaPantalla);
+            return new Size(proyecto.anchoPantalla, proyecto.alturaPantalla);
         }
 
 
@@ -829,7 +823,7 @@ namespace Generador_Codigo_HD_DVD
                 {
                 	// The loading form is shown first so it stays visible while the main form
                 	// opens.
-                	p.pCarga.Show();
+                	proyecto.pCarga.Show();
 					
                     // Ocultamos el formulario de Bienvenida.
                     this.Hide();
@@ -837,21 +831,21 @@ namespace Generador_Codigo_HD_DVD
                     // Activamos el puntero de espera.
                     this.Cursor = Cursors.WaitCursor;
 
-                    p.RutaArchivoProyecto = rutaProyecto;
+                    proyecto.RutaArchivoProyecto = rutaProyecto;
                     // esProyectoNuevo = false makes the main form load the existing file instead
                     // of initialising a new project.
-                    p.esProyectoNuevo = false;
+                    proyecto.esProyectoNuevo = false;
 
                     this.Visible = false;
                     // Show, not ShowDialog: under Mono a modal main window blocks the input of
                     // its toolbar and of the generation options, which are separate forms.
-                    p.Show();
+                    proyecto.Show();
                 }
                 catch (Exception e)
                 {
                     // On failure the loading form is hidden before the error message appears, and
                     // this form then closes.
-                    p.pCarga.Visible = false;
+                    proyecto.pCarga.Visible = false;
                     MessageBox.Show("Error grave al intentar abrir la aplicación.\n" + e.ToString() +
                         "\n\nLa aplicación se cerrará.", "Error grave", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Close();
@@ -886,7 +880,7 @@ namespace Generador_Codigo_HD_DVD
                 if (Detectar_Caracteres_Extranyos(nombreProyecto))
                 {
                     NombreProyecto = nombreProyecto;
-                    p.pCarga.Show();
+                    proyecto.pCarga.Show();
                     
                     // Activamos el puntero de espera.
                     this.Cursor = Cursors.WaitCursor;
@@ -912,11 +906,9 @@ namespace Generador_Codigo_HD_DVD
 
                     // Escribimos la resolución del formulario que ha usado el diseñador para diseñar los botones
                     // (los controles). Esto lo comprobaremos al cargar pantallaPrincipal.
-                    int ancho = this.tamanyoFormulario.Width;
-                    
                     // This writes the primary screen's size, stored at Load, as "WxH", for example
                     // "1920x1080".
-                    bool todoBien5 = Escribir_En_Archivo(ancho + "x" + this.tamanyoFormulario.Height, directorio + 
+                    bool todoBien5 = Escribir_En_Archivo(this.tamanyoFormulario.Width + "x" + this.tamanyoFormulario.Height, directorio + 
                                                          "\\" + NombreProyecto + ".proyectohddvd");
 
                     // "0" marks that no code has been generated yet for this project.
@@ -930,8 +922,8 @@ namespace Generador_Codigo_HD_DVD
                         try
                         {
                             // Serializamos diccionarios sin datos de radioButtons y sin datos de Titles.
-                            p.Serializar_Botones(new Dictionary<int, Boton>(), @directorio + "\\_Objetos_Serializados", NombreProyecto + ".bin");
-                            p.Serializar_Titles(new Dictionary<string, string>(), @directorio + "\\_Objetos_Serializados", NombreProyecto + "Titles.bin");
+                            proyecto.Serializar_Botones(new Dictionary<int, Boton>(), @directorio + "\\_Objetos_Serializados", NombreProyecto + ".bin");
+                            proyecto.Serializar_Titles(new Dictionary<string, string>(), @directorio + "\\_Objetos_Serializados", NombreProyecto + "Titles.bin");
 
                             // The welcome form is hidden before the main form is shown, so the two
                             // forms are never shown together. Closing the main form closes this one.
@@ -940,18 +932,18 @@ namespace Generador_Codigo_HD_DVD
 
                             // RutaArchivoProyecto, esProyectoNuevo and RutaInicialImagen are set
                             // before Show so the main form can read them when it opens.
-                            p.RutaArchivoProyecto = directorio + "\\" + NombreProyecto + ".proyectohddvd";
-                            p.esProyectoNuevo = true;
-                            p.RutaInicialImagen = rutaImagen;
+                            proyecto.RutaArchivoProyecto = directorio + "\\" + NombreProyecto + ".proyectohddvd";
+                            proyecto.esProyectoNuevo = true;
+                            proyecto.RutaInicialImagen = rutaImagen;
 
-                            p.Show();
+                            proyecto.Show();
 
                         }
                         catch (Exception e)
                         {
                             // On failure the loading form is hidden, the error is shown, and this
                             // form closes.
-                            p.pCarga.Visible = false;
+                            proyecto.pCarga.Visible = false;
                             MessageBox.Show("Error en la aplicación.\n" + e.ToString()
                                 + "\n\nLa aplicación se cerrará.", "Error grave", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             this.Close();
@@ -961,7 +953,7 @@ namespace Generador_Codigo_HD_DVD
                     {
                     	// The loading form is hidden so the user can correct the input and try
                     	// again.
-                    	p.pCarga.Visible = false;
+                    	proyecto.pCarga.Visible = false;
                         MessageBox.Show("Error al intentar crear el proyecto. Inténtelo de nuevo", "Error",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }

@@ -179,7 +179,7 @@ namespace Generador_Codigo_HD_DVD.Tests
 				Bienvenida = new PantallaBienvenida();
 				Bienvenida.Show();
 			}
-			Proyecto_HD_DVD p = (Proyecto_HD_DVD)Campo(Bienvenida, "p");
+			Proyecto_HD_DVD p = (Proyecto_HD_DVD)Campo(Bienvenida, "proyecto");
 			continuar();
 			Assert.Equal(cuerpo != null, p.Visible);
 			if (cuerpo != null)
