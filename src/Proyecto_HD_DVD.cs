@@ -682,14 +682,14 @@ namespace Generador_Codigo_HD_DVD
 		{
 			Boton boton = diccionarioBotones[clave];
 			string nombre = boton.Nombre;
-			string mu = "//" + generador.prefijoMarkup + ":";
+			string xpathMarkup = "//" + generador.prefijoMarkup + ":";
 
 			Borrar_Nodo_Existente(generador.documentoMarkup, generador.nameSpaceMarkup, generador.rutaMarkup,
-			                      mu + "div[" + generador.prefijoMarkup + ":button/@id='Boton" + nombre + "']");
+			                      xpathMarkup + "div[" + generador.prefijoMarkup + ":button/@id='Boton" + nombre + "']");
 			foreach (string id in new string[] { nombre + "Focused", "g" + nombre })
 			{
-				Borrar_Nodo_Existente(generador.documentoMarkup, generador.nameSpaceMarkup, generador.rutaMarkup, mu + "g[@id='" + id + "']");
-				Borrar_Nodo_Existente(generador.documentoMarkup, generador.nameSpaceMarkup, generador.rutaMarkup, mu + "cue[@use='" + id + "']");
+				Borrar_Nodo_Existente(generador.documentoMarkup, generador.nameSpaceMarkup, generador.rutaMarkup, xpathMarkup + "g[@id='" + id + "']");
+				Borrar_Nodo_Existente(generador.documentoMarkup, generador.nameSpaceMarkup, generador.rutaMarkup, xpathMarkup + "cue[@use='" + id + "']");
 			}
 
 			foreach (string archivo in Archivos_Boton(boton))
