@@ -246,6 +246,8 @@ namespace Generador_Codigo_HD_DVD {
 		public string prefijoPlayList = "_playlist";
 		public string prefijoMarkupStyle = "style";
 		public string prefijoMarkupState = "state";
+		// Ruta en el disco de las imágenes de los botones, a la que se refieren el Markup, la PlayList y el Manifest.
+		public const string rutaImagenesDisco = "file:///dvddisc/ADV_OBJ/images/";
 		private string RutaDestinoVideoWindows;
 		private string RutaOrigenVideoWindows;
 		private string RutaDirectorio;
@@ -2367,7 +2369,6 @@ namespace Generador_Codigo_HD_DVD {
                 originalElementImage.Attributes[2].Value = width + "px";
                 originalElementImage.Attributes[3].Value = height + "px";
                 // Modificamos ruta de las imágenes añadiendo file:///dvddisc/ADV_OBJ/images/ a cada una de las rutas.
-                string rutaImagenesDisco = "file:///dvddisc/ADV_OBJ/images/";
                 string rutaImagesSrc = "url( '" + rutaImagenesDisco + url1 + "' ) url( '" + rutaImagenesDisco + url2 + "' ) url( '" + rutaImagenesDisco + url3 + "' )";
                 originalElementImage.Attributes[4].Value = rutaImagesSrc;
 

@@ -45,7 +45,6 @@ namespace Generador_Codigo_HD_DVD
 		private Point puntoInicial;
 		private Rectangle rectanguloSeleccion;
 		private const string rutaPlantillaBoton = "Recursos\\SubPlantillas\\Boton.xml";
-		private const string rutaImagenesDisco = "file:///dvddisc/ADV_OBJ/images/";
 		// Carpetas del código, iguales en Codigo_Generado y en la copia de trabajo _$Temp.
 		private static readonly string[] carpetasCodigo = { "\\ADV_OBJ", "\\ADV_OBJ\\images", "\\HVDVD_TS" };
 
@@ -594,9 +593,9 @@ namespace Generador_Codigo_HD_DVD
 			{
 				string tamanyo = PantallaBienvenida.Obtener_Tamanyo_Archivo(rutaTemp + "\\ADV_OBJ\\images\\" + archivo).ToString();
 				generador.Agregar_ApplicationResource("//" + generador.prefijoPlayList + ":Title[@id=" + GeneradorCodigo.Literal_XPath(boton.Title) + "]", generador.documentoPlayList,
-				                                      generador.nameSpacePlayList, generador.rutaPlayList, tamanyo, rutaImagenesDisco + archivo);
+				                                      generador.nameSpacePlayList, generador.rutaPlayList, tamanyo, GeneradorCodigo.rutaImagenesDisco + archivo);
 				generador.Anyadir_Nodo_al_Final(generador.documentoManifest.DocumentElement.LastChild, generador.documentoManifest,
-				                                rutaImagenesDisco + archivo, generador.rutaManifest);
+				                                GeneradorCodigo.rutaImagenesDisco + archivo, generador.rutaManifest);
 			}
 
 			if (boton.Foco)
@@ -694,7 +693,7 @@ namespace Generador_Codigo_HD_DVD
 
 			foreach (string archivo in Archivos_Boton(boton))
 			{
-				string src = "[@src='" + rutaImagenesDisco + archivo + "']";
+				string src = "[@src='" + GeneradorCodigo.rutaImagenesDisco + archivo + "']";
 				Borrar_Nodo_Existente(generador.documentoPlayList, generador.nameSpacePlayList, generador.rutaPlayList,
 				                      "//" + generador.prefijoPlayList + ":ApplicationResource" + src);
 				Borrar_Nodo_Existente(generador.documentoPlayList, generador.nameSpacePlayList, generador.rutaPlayList,
